@@ -72,7 +72,7 @@ namespace PowerChk.Tests
         /// <summary>A field of the running FormMain, such as a label or menu item of its designer.</summary>
         public T Field<T>(string name)
         {
-            return (T)typeof(FormMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Form);
+            return (T)typeof(FormMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
         public void SetField(string name, object value)
