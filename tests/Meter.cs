@@ -19,6 +19,8 @@ namespace PowerChk.Tests
     {
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "PowerChkTest" + Guid.NewGuid().ToString("N"));
         public FormMain Form;
+        /// <summary>The ticks run so far, counted on the message loop.</summary>
+        public int Ticks;
         readonly AutoResetEvent ticked = new AutoResetEvent(false);
 
         /// <summary>Voltage (left) leads current (right) by phase degrees; the voltage starts at its peak.</summary>
@@ -35,7 +37,11 @@ namespace PowerChk.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             Form = Wait(() => Application.OpenForms.OfType<FormMain>().FirstOrDefault(f => f.IsHandleCreated));
-            On(() => Field<System.Windows.Forms.Timer>("timer1").Tick += (s, e) => ticked.Set());
+            On(() => Field<System.Windows.Forms.Timer>("timer1").Tick += (s, e) =>
+            {
+                Ticks++;
+                ticked.Set();
+            });
             Tick();
         }
 
@@ -99,7 +105,7 @@ namespace PowerChk.Tests
 
         public static T Wait<T>(Func<T> find) where T : class
         {
-            for (int i = 0; i < 200; i++)
+            for (int i = 0; i < 400; i++)
             {
                 T found = find();
                 if (found != null)

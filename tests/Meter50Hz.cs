@@ -192,12 +192,12 @@ namespace PowerChk.Tests
         [Fact]
         public void Job08_KWhAndCost_GrowEachTickAndReset()
         {
+            Func<float[]> kWhAndTicks = () => m.On(() => new float[] { Settings.Default.SettingSekisankWh, m.Ticks });
+            float[] before = kWhAndTicks();
             m.Tick();
-            float before = Settings.Default.SettingSekisankWh;
+            float[] after = kWhAndTicks();
             float watts = m.Reading("labelPwr");
-            m.Tick();
-            double added = Settings.Default.SettingSekisankWh - before;
-            Assert.InRange(added, watts / 7200000 * 0.98, watts / 7200000 * 1.02);
+            Assert.InRange((after[0] - before[0]) / (after[1] - before[1]), watts / 7200000 * 0.98, watts / 7200000 * 1.02);
             Assert.StartsWith("2.00", m.Text("labelSekisankWh"));
             Assert.Equal("46.0円", m.Text("labelRyoukin"));
 
@@ -224,9 +224,11 @@ namespace PowerChk.Tests
             Assert.Equal("▼-55", alertAt(watts - 55));
             Assert.Equal("", alertAt(watts - 45));
 
-            bool visible = m.On(() => m.Field<Label>("labelAlart").Visible);
+            // Blinking: the label's visibility flips with each tick.
+            Func<int> blink = () => m.On(() => (m.Field<Label>("labelAlart").Visible ? 1 : 0) + m.Ticks) % 2;
+            int phase = blink();
             m.Tick();
-            Assert.NotEqual(visible, m.On(() => m.Field<Label>("labelAlart").Visible));
+            Assert.Equal(phase, blink());
             Settings.Default.SettingCalPwr = cal;
         }
 
