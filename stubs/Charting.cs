@@ -35,7 +35,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            List<double> ys = Series.SelectMany(s => s.Points).Select(p => p.Length > 0 ? p[0] : 0d).ToList();
+            List<double> ys = Series.SelectMany(s => s.Points).Select(p => p[0]).ToList();
             if (ChartAreas.Count == 0 || ys.Count == 0)
             {
                 return;
@@ -61,7 +61,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             float barWidth = Math.Max(1f, (float)(plot.Width / (xMax - xMin) * 0.8));
             foreach (Series s in Series)
             {
-                PointF[] points = s.Points.Select((p, i) => new PointF(toX(i + 1), toY(p.Length > 0 ? p[0] : 0d))).ToArray();
+                PointF[] points = s.Points.Select((p, i) => new PointF(toX(i + 1), toY(p[0]))).ToArray();
                 if (s.ChartType == SeriesChartType.Line && points.Length > 1)
                 {
                     using (Pen pen = new Pen(s.Color))
@@ -100,7 +100,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    /// <summary>Each point is its Y values; a change repaints the chart.</summary>
+    /// <summary>Each point is its Y values, of which PowerChk gives one; a change repaints the chart.</summary>
     public class DataPointCollection : Collection<double[]>
     {
         internal Chart Chart;
