@@ -564,6 +564,12 @@ namespace PowerChk
                     MessageBox.Show("校正値が有効な範囲ではありません。90～110を指定してください。", "電力計", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
+                // A silent input gives a raw voltage of zero, and the factor would be infinite.
+                if (CurrentVoltage == 0)
+                {
+                    MessageBox.Show("入力が小さすぎるため校正を行えません。", "電力計", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
                 PowerChk.Properties.Settings.Default.SettingCalVoltage = tmpCal / CurrentVoltage;
             }
         }

@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Serialization;
+using Microsoft.DirectX.DirectSound;
 using PowerChk.Properties;
 using Xunit;
 using Xunit.Abstractions;
@@ -256,6 +258,16 @@ namespace PowerChk.Tests
             Assert.Equal("校正値が有効な範囲ではありません。90～110を指定してください。", m.Calibrate("ToolStripMenuItemCalVoltage", "111"));
             Assert.Null(m.Calibrate("ToolStripMenuItemCalVoltage", null));
             Assert.Equal(cal, Settings.Default.SettingCalVoltage);
+
+            // A silent input: the probe is unplugged.
+            short[] samples = (short[])typeof(Capture).GetField("Samples", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m.Field<Capture>("applicationDevice"));
+            short[] plugged = (short[])samples.Clone();
+            Array.Clear(samples, 0, samples.Length);
+            m.Tick();
+            Assert.Equal("入力が小さすぎるため校正を行えません。", m.Calibrate("ToolStripMenuItemCalVoltage", "100"));
+            Assert.Equal(cal, Settings.Default.SettingCalVoltage);
+            Array.Copy(plugged, samples, samples.Length);
+            m.Tick();
 
             Assert.Null(m.Calibrate("ToolStripMenuItemCalVoltage", "100"));
             m.Tick();
