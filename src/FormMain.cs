@@ -61,7 +61,9 @@ namespace PowerChk
             }
             catch
             {
-
+                MessageBox.Show("録音デバイスが無いか、またはデバイスが録音フォーマット(44.1KHz 16bit Mono)をサポートしていません", "電力計", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                Close();
+                return;
             }
             if (null == applicationDevice)
             {

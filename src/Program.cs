@@ -10,7 +10,12 @@ namespace PowerChk
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FormMain());
+            // FormMain closes itself when it can't record, after telling the user.
+            FormMain form = new FormMain();
+            if (!form.IsDisposed)
+            {
+                Application.Run(form);
+            }
         }
     }
 }

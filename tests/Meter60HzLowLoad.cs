@@ -42,16 +42,17 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job01_Start_FailsWithoutDevice_WarnsOfAnUnsupportedFormat()
+        public void Job01_Start_WithoutDeviceOrWithAnUnsupportedFormat_WarnsAndEnds()
         {
             string wav = Environment.GetEnvironmentVariable("CAPTURE_WAV");
+            Action main = () => typeof(FormMain).Assembly.EntryPoint.Invoke(null, null);
             try
             {
                 Environment.SetEnvironmentVariable("CAPTURE_WAV", null);
-                Assert.IsType<NullReferenceException>(Record.Exception(() => m.On(() => new FormMain())).GetBaseException());
+                Assert.StartsWith("録音デバイスが無いか", m.Modal(main, null, null));
 
                 Environment.SetEnvironmentVariable("CAPTURE_WAV", m.WriteWav("mono.wav", 1, 50, 31113, 0, 0));
-                Assert.StartsWith("録音デバイスが無いか", m.Modal(() => new FormMain(), null, null));
+                Assert.StartsWith("録音デバイスが無いか", m.Modal(main, null, null));
             }
             finally
             {
