@@ -200,9 +200,7 @@ namespace PowerChk
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            short[] readdata = null;
-
-            readdata = (short[])applicationBuffer.Read(0, typeof(short), LockFlag.None, 8820);
+            short[] readdata = (short[])applicationBuffer.Read(0, typeof(short), LockFlag.None, 8820);
             // Only the first tick picks the mains frequency. At 44100 Hz one cycle is 882 frames
             // at 50 Hz and 735 frames at 60 Hz. The lag whose samples best match one period later
             // wins. Index *2 reads the voltage channel only.
@@ -247,7 +245,6 @@ namespace PowerChk
 
             float vol1 = 0f;
             float vol2 = 0f;
-            float apw = 0f;
             // Apparent power is the product of the two RMS values, scaled like real power.
             for (int i = 0; i < 8820; i += 2)
             {
@@ -258,7 +255,7 @@ namespace PowerChk
             vol2 /= 4410.0f;
             vol1 = (float)Math.Sqrt(vol1);
             vol2 = (float)Math.Sqrt(vol2);
-            apw = vol1 * vol2 * 1000.0f / 540000000.0f; //--- 電力に変換
+            float apw = vol1 * vol2 * 1000.0f / 540000000.0f; //--- 電力に変換
             apw *= PowerChk.Properties.Settings.Default.SettingCalPwr; //--- 変換係数補正
             labelHisouPwr.Text = String.Format("{0:###0.0}", apw);
 
@@ -269,9 +266,8 @@ namespace PowerChk
             }
             labelPF.Text = String.Format("{0:0.00}", pwr / apw);
 
-            float voltage = 0f;
             // A raw RMS of 23000 maps to 100 V before calibration.
-            voltage = vol1 * 100.0f / 23000.0f;
+            float voltage = vol1 * 100.0f / 23000.0f;
             CurrentVoltage = voltage;
             voltage *= PowerChk.Properties.Settings.Default.SettingCalVoltage; //--- 変換係数補正
             labelVoltage.Text = String.Format("{0:###0.0}", voltage);
@@ -340,8 +336,8 @@ namespace PowerChk
 
                     for (int i = 0; i < 8820 / ofst; i += 2)
                     {
-                        chartWave.Series[0].Points.Add(new double[1] { (float)readdata[i + no] / vol1 });
-                        chartWave.Series[1].Points.Add(new double[1] { (float)readdata[i + no + 1] / vol2 });
+                        chartWave.Series[0].Points.Add(new double[1] { readdata[i + no] / vol1 });
+                        chartWave.Series[1].Points.Add(new double[1] { readdata[i + no + 1] / vol2 });
                     }
                 }
                 else
@@ -355,8 +351,8 @@ namespace PowerChk
 
                     for (int i = 0; i < 8820 / ofst; i += 2)
                     {
-                        chartWave.Series[0].Points.Add(new double[1] { (float)readdata[i + no] });
-                        chartWave.Series[1].Points.Add(new double[1] { (float)readdata[i + no + 1] });
+                        chartWave.Series[0].Points.Add(new double[1] { readdata[i + no] });
+                        chartWave.Series[1].Points.Add(new double[1] { readdata[i + no + 1] });
                     }
                 }
             }
