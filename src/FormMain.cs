@@ -282,37 +282,38 @@ namespace PowerChk
             // Low power mode skips waveform drawing, but the first tick still draws once.
             if (toolStripMenuItemLowPower.Checked == false || TimerFirst == true)
             {
-                // The display width is 8820/ofst shorts: 1764 shorts is 882 frames for 50 Hz, and
-                // 1470 shorts is 735 frames for 60 Hz. Either way that is one cycle.
-                int ofst = 5;
+                // The 0.1 s read holds 5 cycles at 50 Hz and 6 at 60 Hz, so the display width of
+                // 8820/cyclesPerRead shorts is one cycle: 1764 shorts is 882 frames for 50 Hz, and
+                // 1470 shorts is 735 frames for 60 Hz.
+                int cyclesPerRead = 5;
                 if (!Is50Hz)
                 {
-                    ofst = 6;
+                    cyclesPerRead = 6;
                 }
-                int no = 0;
-                Int32 tmpNo = 0;
-                bool ForoughFlag = false;
+                int start = 0;
+                int runningSum = 0;
+                bool wentNegative = false;
                 // This keeps a running sum of the last 20 voltage samples; stepping back 40 shorts
                 // is 20 frames. It finds where the smoothed voltage goes from negative to
-                // positive. The search covers two cycles. no stays even, so it still lands on a
-                // voltage sample, and i+no stays inside the 8820 shorts.
-                for (int i = 0; i < 17640 / ofst; i += 2)
+                // positive. The search covers two cycles. start stays even, so it still lands on a
+                // voltage sample, and i+start stays inside the 8820 shorts.
+                for (int i = 0; i < 17640 / cyclesPerRead; i += 2)
                 {
-                    tmpNo += readdata[i];
+                    runningSum += readdata[i];
                     if (i >= 40)
                     {
-                        tmpNo -= readdata[i - 40];
-                        if (tmpNo < 0) ForoughFlag = true;
-                        if (ForoughFlag && tmpNo > 0)
+                        runningSum -= readdata[i - 40];
+                        if (runningSum < 0) wentNegative = true;
+                        if (wentNegative && runningSum > 0)
                         {
-                            no = i - 20;
+                            start = i - 20;
                             break;
                         }
                     }
                 }
                 if (!chkSyncToolStripMenuItem.Checked)
                 {
-                    no = 0;
+                    start = 0;
                 }
                 //--- 波形表示
                 chartWave.Series[0].Points.Clear();
@@ -334,10 +335,10 @@ namespace PowerChk
                     chartWave.ChartAreas[0].Axes[1].MajorGrid.Interval = 0.5; //--- Yのメジャーグリット間隔
                     chartWave.ChartAreas[0].Axes[1].LabelStyle.Enabled = false;
 
-                    for (int i = 0; i < 8820 / ofst; i += 2)
+                    for (int i = 0; i < 8820 / cyclesPerRead; i += 2)
                     {
-                        chartWave.Series[0].Points.Add(new double[1] { readdata[i + no] / vol1 });
-                        chartWave.Series[1].Points.Add(new double[1] { readdata[i + no + 1] / vol2 });
+                        chartWave.Series[0].Points.Add(new double[1] { readdata[i + start] / vol1 });
+                        chartWave.Series[1].Points.Add(new double[1] { readdata[i + start + 1] / vol2 });
                     }
                 }
                 else
@@ -349,10 +350,10 @@ namespace PowerChk
                     chartWave.ChartAreas[0].Axes[1].LabelStyle.Enabled = true;
                     chartWave.ChartAreas[0].Axes[1].LabelStyle.Interval = 32767d; //--- Yのメジャーグリット間隔
 
-                    for (int i = 0; i < 8820 / ofst; i += 2)
+                    for (int i = 0; i < 8820 / cyclesPerRead; i += 2)
                     {
-                        chartWave.Series[0].Points.Add(new double[1] { readdata[i + no] });
-                        chartWave.Series[1].Points.Add(new double[1] { readdata[i + no + 1] });
+                        chartWave.Series[0].Points.Add(new double[1] { readdata[i + start] });
+                        chartWave.Series[1].Points.Add(new double[1] { readdata[i + start + 1] });
                     }
                 }
             }
