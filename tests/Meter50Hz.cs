@@ -53,16 +53,16 @@ namespace PowerChk.Tests
         }
     }
 
-    /// <summary>Runs in name order: the session ends with 「終了」.</summary>
-    public class ByName : ITestCaseOrderer
+    /// <summary>Runs in declaration order: the session ends with 「終了」.</summary>
+    public class InDeclarationOrder : ITestCaseOrderer
     {
         public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
         {
-            return testCases.OrderBy(t => t.TestMethod.Method.Name, StringComparer.Ordinal);
+            return testCases.OrderBy(t => ((IReflectionMethodInfo)t.TestMethod.Method).MethodInfo.MetadataToken);
         }
     }
 
-    [TestCaseOrderer("PowerChk.Tests.ByName", "PowerChk.Tests")]
+    [TestCaseOrderer("PowerChk.Tests.InDeclarationOrder", "PowerChk.Tests")]
     public class Meter50Hz : IClassFixture<Start50Hz>
     {
         const double Watts = 22000 * 14142.1 * 0.5 / 540000;
@@ -86,14 +86,14 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job01_Start_ProgramMainShowsTheMeter()
+        public void Start_ProgramMainShowsTheMeter()
         {
             Assert.True(m.On(() => m.Form.Visible));
             Assert.Equal("電力計", m.On(() => m.Form.Text));
         }
 
         [Fact]
-        public void Job02_LiveReadings_FromTheAmplitudesAndPhase()
+        public void LiveReadings_FromTheAmplitudesAndPhase()
         {
             Assert.InRange(m.Reading("labelPwr"), Watts - 0.2, Watts + 0.2);
             Assert.InRange(m.Reading("labelHisouPwr"), VoltAmperes - 0.2, VoltAmperes + 0.2);
@@ -102,14 +102,14 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job03_MainsFrequency_50HzLit()
+        public void MainsFrequency_50HzLit()
         {
             Assert.Equal(Color.FromArgb(200, 200, 255), m.On(() => m.Field<Label>("label50Hz").ForeColor));
             Assert.Equal(Color.FromArgb(30, 30, 30), m.On(() => m.Field<Label>("label60Hz").ForeColor));
         }
 
         [Fact]
-        public void Job04_Waveform_OneCycleSyncedNormalisedOrRaw()
+        public void Waveform_OneCycleSyncedNormalisedOrRaw()
         {
             double[] volts = Trace("chartWave", 0), amps = Trace("chartWave", 1);
             Assert.Equal(882, volts.Length);
@@ -134,7 +134,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job06_HourTrend_MeanOf20TicksAmong360Points()
+        public void HourTrend_MeanOf20TicksAmong360Points()
         {
             double[] trend = Meter.Wait(() =>
             {
@@ -146,7 +146,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job07_24HourChart_FromPwrChkXml_StaleHoursZeroed()
+        public void Chart24H_FromPwrChkXml_StaleHoursZeroed()
         {
             double[][] series = Enumerable.Range(0, 4).Select(s => Trace("chart24H", s)).ToArray();
             for (int i = 0; i < 24; i++)
@@ -161,7 +161,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job07_HourChange_StoresKWhAndSmoothsTheAverageAfter1800Ticks()
+        public void HourChange_StoresKWhAndSmoothsTheAverageAfter1800Ticks()
         {
             // The hour that ends is taken as one other than now; its stored averages are tenths of a kWh.
             int hour = (m.Hour + 12) % 24;
@@ -192,7 +192,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job08_KWhAndCost_GrowEachTickAndReset()
+        public void KWhAndCost_GrowEachTickAndReset()
         {
             Func<float[]> kWhAndTicks = () => m.On(() => new float[] { Settings.Default.SettingSekisankWh, m.Ticks });
             float[] before = kWhAndTicks();
@@ -210,7 +210,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job09_Alert_MoreThan50WAgainst10sEarlier_Blinking()
+        public void Alert_MoreThan50WAgainst10sEarlier_Blinking()
         {
             Meter.Wait(() => m.Text("labelAlart") == "" ? m : null);
             float watts = m.Reading("labelPwr");
@@ -235,7 +235,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job10_CalibratePower_TrueOverRawFrom100To4000()
+        public void CalibratePower_TrueOverRawFrom100To4000()
         {
             float cal = Settings.Default.SettingCalPwr;
             Assert.Equal("校正値が有効な数値ではありません。", m.Calibrate("ToolStripMenuItemCalPwr", "abc"));
@@ -250,7 +250,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job11_CalibrateVoltage_TrueOverRawFrom90To110()
+        public void CalibrateVoltage_TrueOverRawFrom90To110()
         {
             float cal = Settings.Default.SettingCalVoltage;
             Assert.Equal("校正値が有効な数値ではありません。", m.Calibrate("ToolStripMenuItemCalVoltage", "x"));
@@ -275,7 +275,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job12_SettingsRestored_OffScreenPositionPulledBack()
+        public void SettingsRestored_OffScreenPositionPulledBack()
         {
             int maxX = Screen.AllScreens.Sum(s => s.Bounds.Width) - m.On(() => m.Form.Size.Width);
             int maxY = Screen.AllScreens.Max(s => s.Bounds.Height) - 100;
@@ -284,7 +284,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job13_About_TellsHowTheServerListens()
+        public void About_TellsHowTheServerListens()
         {
             string shown = null;
             m.Modal(() => Item("toolStripMenuItemAbout").PerformClick(), "FormAbout", f =>
@@ -296,7 +296,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job14_Close_SavesSettingsAndPwrChkXml()
+        public void Close_SavesSettingsAndPwrChkXml()
         {
             Point location = Point.Empty;
             float kWh = 0, calPwr = 0;

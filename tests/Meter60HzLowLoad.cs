@@ -42,7 +42,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job01_Start_WithoutDeviceOrWithAnUnsupportedFormat_WarnsAndEnds()
+        public void Start_WithoutDeviceOrWithAnUnsupportedFormat_WarnsAndEnds()
         {
             string wav = Environment.GetEnvironmentVariable("CAPTURE_WAV");
             Action main = () => typeof(FormMain).Assembly.EntryPoint.Invoke(null, null);
@@ -61,14 +61,14 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job03_MainsFrequency_60HzLit()
+        public void MainsFrequency_60HzLit()
         {
             Assert.Equal(Color.FromArgb(30, 30, 30), m.On(() => m.Field<Label>("label50Hz").ForeColor));
             Assert.Equal(Color.FromArgb(200, 200, 255), m.On(() => m.Field<Label>("label60Hz").ForeColor));
         }
 
         [Fact]
-        public void Job05_LowPowerRestored_OnlyTheFirstTickDrawsTheWave()
+        public void LowPowerRestored_OnlyTheFirstTickDrawsTheWave()
         {
             Chart chart = m.Field<Chart>("chartWave");
             Assert.True(m.On(() => m.Field<Label>("labelLowPower").Visible));
@@ -84,7 +84,7 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job10_CalibratePower_RefusedUnder10WRaw()
+        public void CalibratePower_RefusedUnder10WRaw()
         {
             float cal = Settings.Default.SettingCalPwr;
             Assert.Equal("入力が小さすぎるため校正を行えません。", m.Calibrate("ToolStripMenuItemCalPwr", "1000"));
@@ -92,13 +92,13 @@ namespace PowerChk.Tests
         }
 
         [Fact]
-        public void Job12_SettingsRestored_OnScreenPositionKept()
+        public void SettingsRestored_OnScreenPositionKept()
         {
             Assert.Equal(new Point(10, 20), m.On(() => m.Form.Location));
         }
 
         [Fact]
-        public void Job15_HttpPage_LatestReadingsInShiftJis()
+        public void HttpPage_LatestReadingsInShiftJis()
         {
             byte[] page = new WebClient { Proxy = null }.DownloadData("http://localhost:5532/");
             string[] shown = m.On(() => new[] { "labelPwr", "labelVoltage", "labelHisouPwr", "labelPF" }.Select(l => m.Field<Label>(l).Text).ToArray());
